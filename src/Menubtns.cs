@@ -75,6 +75,7 @@ public class Menubtns : MonoBehaviour {
 
 	public void Restore()
 	{
+		Prime31.GoogleIAB.queryInventory(new string[] { "com.hit.knock.ball.noads", "com.hit.knock.ball.unlocklevels" });
 		Debug.Log ("restore...");
 	}
 

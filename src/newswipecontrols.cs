@@ -57,10 +57,9 @@ public class newswipecontrols : MonoBehaviour {
 
 										final = endpos - startpos; 
 										length = final.magnitude;
-										// The force comes from the release point in pixels, not
-										// the swipe distance. Release at (300, 800) gives (300,
-										// 1100, 800).
-										rbody.AddForce (new Vector3 (temp.x, (temp.x) + (temp.y), temp.y));
+										// The force comes from the swipe in pixels. A swipe of
+										// (300, 800) gives (300, 1100, 800).
+										rbody.AddForce (new Vector3 (final.x, (final.x) + (final.z), final.z));
 								}
 						}
 				} 

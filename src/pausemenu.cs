@@ -21,6 +21,7 @@ public class pausemenu : MonoBehaviour {
 						// A time scale of 0 is treated as already paused, so Escape resumes.
 						// Otherwise Escape opens the resume panel.
 						if (Time.timeScale != 0) {
+								Time.timeScale = 0;
 								Pausemenu.SetActive (false);
 								
 								ResumeMenuParent.SetActive (true);
@@ -44,6 +45,7 @@ public class pausemenu : MonoBehaviour {
 		{
 				if (ButtonName == "Pause") {
 			GameConfigs.mee.ShowUnityAd ();
+						Time.timeScale = 0;
 
 						Pausemenu.SetActive (false);
 						
