@@ -102,8 +102,8 @@ public static class Program
 		gameplay.ballStopper = Box("BallStopper", prefabs.transform, Vector3.zero, Vector3.one * 0.6f);
 		gameplay.ballStopper.AddComponent<BallStopper>().stopper = Make("stopper", gameplay.ballStopper.transform);
 		var spawn = new Vector3(0, 0.75f, 0);
-		gameplay.spawnPoint = Box("SpawnPoint", null, spawn, Vector3.zero).transform;
-		gameplay.stopperSpawnPoint = Box("StopperSpawnPoint", null, spawn, Vector3.zero).transform;
+		gameplay.spawnPoint = Make("SpawnPoint", null, spawn).transform;
+		gameplay.stopperSpawnPoint = Make("StopperSpawnPoint", null, spawn).transform;
 		gameplay.ballText = Make<Text>("BallsText");
 		Box("Stand", null, new Vector3(0, 0.25f, 0), new Vector3(1, 0.5f, 1));
 		LevelTargetmanager targets = Make<LevelTargetmanager>("LevelTargetmanager");
@@ -148,10 +148,11 @@ public static class Program
 		return can;
 	}
 
-	static GameObject Make(string name, Transform parent = null)
+	static GameObject Make(string name, Transform parent = null, Vector3 position = default)
 	{
 		var gameObject = new GameObject(name);
 		gameObject.transform.parent = parent;
+		gameObject.transform.localPosition = position;
 		return gameObject;
 	}
 
@@ -160,17 +161,10 @@ public static class Program
 		return Make(name).AddComponent<T>();
 	}
 
-	/// <summary>
-	/// A box collider at that local place; a zero size makes a plain point.
-	/// </summary>
 	static GameObject Box(string name, Transform parent, Vector3 position, Vector3 size)
 	{
-		GameObject box = Make(name, parent);
-		box.transform.localPosition = position;
-		if (size.x > 0)
-		{
-			box.AddComponent<BoxCollider>().size = size;
-		}
+		GameObject box = Make(name, parent, position);
+		box.AddComponent<BoxCollider>().size = size;
 		return box;
 	}
 

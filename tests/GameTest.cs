@@ -22,6 +22,7 @@ public abstract class GameTest : IDisposable
 		Console.SetOut(output);
 		GoogleIAB.bought.Clear();
 		UnityEngine.Monetization.Monetization.ready = true;
+		// Uses up an ironSource ad that an earlier test left loaded.
 		IronSource.Agent.showInterstitial();
 		Program.Launch();
 		Printed();

@@ -26,18 +26,13 @@ namespace UnityEngine
 		internal static List<GameObject> objects = new List<GameObject>();
 		internal static List<Scheduled> scheduled = new List<Scheduled>();
 		internal static List<Object> destroying = new List<Object>();
-		static Dictionary<string, Action> scenes = new Dictionary<string, Action>();
-		static string pending;
+		internal static Dictionary<string, Action> scenes = new Dictionary<string, Action>();
+		internal static string pending;
 		static bool building;
 
 		internal static void AddScene(string name, Action build)
 		{
 			scenes[name] = build;
-		}
-
-		internal static bool HasScene(string name)
-		{
-			return scenes.ContainsKey(name);
 		}
 
 		internal static void Reset()
@@ -65,11 +60,6 @@ namespace UnityEngine
 			scenes[name]();
 			building = false;
 			objects.Where(o => o.transform.parent == null).ToList().ForEach(Awaken);
-		}
-
-		internal static void LoadAtEndOfFrame(string name)
-		{
-			pending = name;
 		}
 
 		internal static void Run(float seconds)
@@ -241,12 +231,12 @@ namespace UnityEngine
 
 		public static void LoadLevel(string name)
 		{
-			Engine.LoadAtEndOfFrame(name);
+			Engine.pending = name;
 		}
 
 		public static float GetStreamProgressForLevel(string levelName)
 		{
-			return Engine.HasScene(levelName) ? 1 : 0;
+			return Engine.scenes.ContainsKey(levelName) ? 1 : 0;
 		}
 
 		public static void OpenURL(string url)
@@ -313,7 +303,6 @@ namespace UnityEngine
 	{
 		internal static Touch? touch;
 		internal static KeyCode key;
-		static Vector3 lastPosition;
 
 		public static int touchCount
 		{
@@ -327,7 +316,7 @@ namespace UnityEngine
 
 		public static Vector3 mousePosition
 		{
-			get { return touch == null ? lastPosition : lastPosition = touch.Value.position; }
+			get { return touch == null ? Vector3.zero : (Vector3)touch.Value.position; }
 		}
 
 		public static bool GetMouseButtonDown(int button)
@@ -352,7 +341,7 @@ namespace UnityEngine
 		{
 			public static void LoadScene(string sceneName)
 			{
-				Engine.LoadAtEndOfFrame(sceneName);
+				Engine.pending = sceneName;
 			}
 		}
 	}
