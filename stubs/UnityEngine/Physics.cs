@@ -52,15 +52,16 @@ namespace UnityEngine
 		internal static void Simulate()
 		{
 			List<BoxCollider> colliders = Engine.Active().Select(o => o.GetComponent<BoxCollider>()).Where(c => c != null).ToList();
-			List<BoxCollider> solidStatic = colliders.Where(c => !c.isTrigger && c.GetComponent<Rigidbody>() == null).ToList();
-			foreach (BoxCollider box in colliders)
+			List<Rigidbody> bodies = colliders.Select(c => c.GetComponent<Rigidbody>()).ToList();
+			List<BoxCollider> solidStatic = colliders.Where((c, i) => !c.isTrigger && bodies[i] == null).ToList();
+			for (int i = 0; i < colliders.Count; i++)
 			{
-				Rigidbody body = box.GetComponent<Rigidbody>();
+				Rigidbody body = bodies[i];
 				if (body == null)
 				{
 					continue;
 				}
-				if (body.useGravity && !solidStatic.Any(c => box.Overlaps(c, -0.01f)))
+				if (body.useGravity && !solidStatic.Any(c => colliders[i].Overlaps(c, -0.01f)))
 				{
 					body.velocity.y -= gravity * Time.deltaTime;
 				}
@@ -72,7 +73,7 @@ namespace UnityEngine
 				for (int j = i + 1; j < colliders.Count; j++)
 				{
 					BoxCollider a = colliders[i], b = colliders[j];
-					Rigidbody bodyA = a.GetComponent<Rigidbody>(), bodyB = b.GetComponent<Rigidbody>();
+					Rigidbody bodyA = bodies[i], bodyB = bodies[j];
 					if ((bodyA == null && bodyB == null) || !a.Overlaps(b, 0))
 					{
 						continue;
