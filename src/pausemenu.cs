@@ -44,7 +44,7 @@ public class pausemenu : MonoBehaviour {
 		public void OnButtonClick (string ButtonName)
 		{
 				if (ButtonName == "Pause") {
-			GameConfigs.mee.ShowUnityAd ();
+			GameConfigs.mee.ShowVideoAd ();
 						Time.timeScale = 0;
 
 						Pausemenu.SetActive (false);

@@ -60,6 +60,10 @@ public class AdTests : GameTest
 		GameConfigs.mee.ShowAd("pause");
 		GameConfigs.mee.ShowVideoAd();
 		Assert.DoesNotContain("shown", Printed());
+		PlayLevel(1);
+		Printed();
+		Do("tap OnButtonClick Pause");
+		Assert.DoesNotContain("shown", Printed());
 	}
 
 	[Fact]
