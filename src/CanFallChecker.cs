@@ -45,13 +45,10 @@ public class CanFallChecker : MonoBehaviour
             Destroy(other.gameObject);
         }
 
-        if(other.tag == "CanExploding")
+        if(other.tag == "CanExploding" || other.tag == "CanExtraBall")
         {
-            if(other.tag == "CanExtraBall")
-            {
-                Gameplay.instance.CountScore(score);
-                Destroy(other.gameObject); 
-            }
+            Gameplay.instance.CountScore(score);
+            Destroy(other.gameObject); 
         }
 
 

@@ -307,6 +307,8 @@ public class GameConfigs: MonoBehaviour
     public void LoadFBInterstitial()
     {
         interstitialAd = new AudienceNetwork.InterstitialAd("YOUR_AUDIENCE_NETWORK_PLACEMENT_ID");
+        // The close handler disposes this ad, not the field, which a reload may have replaced by then.
+        AudienceNetwork.InterstitialAd thisAd = interstitialAd;
         interstitialAd.Register(gameObject);
         
         
@@ -335,9 +337,9 @@ public class GameConfigs: MonoBehaviour
             Debug.Log("Interstitial ad did close.");
             // Records a normal close so the activity-destroyed handler below can tell it apart.
             didClose = true;
-            if (interstitialAd != null)
+            if (thisAd != null)
             {
-                interstitialAd.Dispose();
+                thisAd.Dispose();
             }
         });
 

@@ -29,6 +29,7 @@ public class Loading : MonoBehaviour {
 
 	private GUITexture downStrip;
 	private float min;
+	private bool loadStarted;
 	void Start () {
 	}
 	
@@ -43,8 +44,9 @@ public class Loading : MonoBehaviour {
 		}
 
 		// A progress of 1 means the target scene is fully available. The scene switch comes 2.2
-		// seconds later.
-		if (Application.GetStreamProgressForLevel(levelName)==1) {
+		// seconds later, from the one wait started then.
+		if (Application.GetStreamProgressForLevel(levelName)==1 && !loadStarted) {
+			loadStarted = true;
 			StartCoroutine (wait ());
 		}
 

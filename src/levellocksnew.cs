@@ -562,9 +562,9 @@ public class levellocksnew : MonoBehaviour {
 	/// -1900 times the page index. For example, 20 unlocked is page 2, giving -3800.
 	/// </summary>
 	void NextLevel(){
-		// Reads the uncapped value. Values above 30, or levels 1 to 9, match no branch and leave
-		// the list where the scene placed it.
-		int nextLevel = PlayerPrefs.GetInt("TotalLevelsUnlocked");
+		// Capped at 30 like the locks, so values above 30 scroll to the last page. Levels 1 to 9
+		// match no branch and leave the list where the scene placed it.
+		int nextLevel = Mathf.Min(PlayerPrefs.GetInt("TotalLevelsUnlocked"), 30);
 		// The scroll parent must be an active object named exactly "Levels" for the find to
 		// succeed.
 		GameObject ScrollParent = GameObject.Find("Levels");

@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using UnityEngine.Monetization;
 using Xunit;
@@ -48,6 +49,14 @@ public class AdTests : GameTest
 		Assert.Equal(new[] { "Unity" }, Shown("busselection"));
 		Reload(false);
 		Assert.Equal(new[] { "Audience", "ironSource" }, Shown("busselection", "busselection"));
+		// The shown ad closes only after the reload has put a new one in its place.
+		Reload(true);
+		var ad = (AudienceNetwork.InterstitialAd)typeof(GameConfigs).GetField("interstitialAd", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(GameConfigs.mee);
+		System.Action closeShown = ad.InterstitialAdDidClose;
+		Assert.Equal(new[] { "Audience" }, Shown("menu"));
+		Do("wait 0.4");
+		closeShown();
+		Assert.Equal(new[] { "Audience" }, Shown("menu"));
 	}
 
 	[Fact]

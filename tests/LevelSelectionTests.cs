@@ -40,13 +40,13 @@ public class LevelSelectionTests : GameTest
 	}
 
 	[Fact]
-	public void AboveThirtyEveryLockIsHiddenAndTheListStays()
+	public void AboveThirtyEveryLockIsHiddenAndTheListGoesToTheLastPage()
 	{
 		Do("wait 1.1");
 		PlayerPrefs.SetInt("TotalLevelsUnlocked", 31);
 		Do("tap Play", "wait 2.3", "wait 0.6");
 		Assert.All(Locks(), Assert.False);
-		Assert.Equal(0, Page());
+		Assert.Equal(-5700, Page());
 	}
 
 	[Fact]

@@ -97,6 +97,14 @@ public class LevelTests : GameTest
 		Do("wait 1.5");
 		Assert.Equal(3, LevelTargetmanager.TargetsFinished);
 		Assert.Null(Find("Can1"));
+		GameObject exploding = new GameObject("ExplodingCan");
+		exploding.tag = "CanExploding";
+		exploding.transform.position = new Vector3(0, -5, 0);
+		exploding.AddComponent<BoxCollider>();
+		exploding.AddComponent<Rigidbody>();
+		Do("wait 0.1");
+		Assert.Equal(1, Gameplay.instance.score);
+		Assert.Null(Find("ExplodingCan"));
 	}
 
 	[Fact]
