@@ -26,7 +26,7 @@ public class BallStopper : MonoBehaviour
         // After a Player hit, the collider becomes a trigger 0.1 s later, so it no longer blocks.
         if(collided)
         {
-            StartCoroutine(Collision());
+            StartCoroutine(MakeTrigger());
         }
     }
 
@@ -46,7 +46,7 @@ public class BallStopper : MonoBehaviour
         stopper.SetActive(false);
     }
 
-    IEnumerator Collision()
+    IEnumerator MakeTrigger()
     {
         yield return new WaitForSeconds(.1f);
         collide.isTrigger = true;

@@ -469,22 +469,22 @@ public class Levelbtns : MonoBehaviour
 	public void RightArrow()
 	{
 		// Finds the page container by name on every tap. If no object named "Levels" exists,
-		// gameObject is null and the transform access below throws.
-		GameObject gameObject = GameObject.Find("Levels");
+		// levels is null and the transform access below throws.
+		GameObject levels = GameObject.Find("Levels");
 		// Logs the world x, while the checks below read the local x, so the logged number can
 		// differ from the value that picks the branch.
-		Debug.Log("Position=" + gameObject.transform.position.x);
+		Debug.Log("Position=" + levels.transform.position.x);
 		// Sequential ifs, not else-if: each MoveTo starts a tween rather than setting the
 		// position, so localPosition is still the old value when the next check runs and only one
 		// branch fires per tap. Pages sit 1900 units apart, so the four stops are 0, -1900, -3800
 		// and -5700. Exact float equality means a tap while the spring tween is running matches no
 		// stop and is ignored.
-		if (gameObject.transform.localPosition.x == 0f)
+		if (levels.transform.localPosition.x == 0f)
 		{
 			// "islocal" makes the target x relative to the parent, which matches the localPosition
 			// tests. The 0.5 s spring ease may overshoot before settling, and a tap during that
 			// time matches no stop.
-			iTween.MoveTo(gameObject, iTween.Hash(new object[]
+			iTween.MoveTo(levels, iTween.Hash(new object[]
 			{
 				"x",
 				-1900,
@@ -496,9 +496,9 @@ public class Levelbtns : MonoBehaviour
 				iTween.EaseType.spring
 			}));
 		}
-		if (gameObject.transform.localPosition.x == -1900f)
+		if (levels.transform.localPosition.x == -1900f)
 		{
-			iTween.MoveTo(gameObject, iTween.Hash(new object[]
+			iTween.MoveTo(levels, iTween.Hash(new object[]
 			{
 				"x",
 				-3800f,
@@ -511,9 +511,9 @@ public class Levelbtns : MonoBehaviour
 			}));
 		}
 		// -5700 is the last page: with no branch for it, a tap there leaves the panel in place.
-		if (gameObject.transform.localPosition.x == -3800f)
+		if (levels.transform.localPosition.x == -3800f)
 		{
-			iTween.MoveTo(gameObject, iTween.Hash(new object[]
+			iTween.MoveTo(levels, iTween.Hash(new object[]
 			{
 				"x",
 				-5700,
@@ -529,12 +529,12 @@ public class Levelbtns : MonoBehaviour
 
 	public void LeftArrow()
 	{
-		GameObject gameObject = GameObject.Find("Levels");
+		GameObject levels = GameObject.Find("Levels");
 		// Reverse of RightArrow: each stop steps back 1900 units, so -5700 goes to -3800 and 0 is
 		// the left edge with no branch. Taps mid-tween hit no exact stop and do nothing.
-		if (gameObject.transform.localPosition.x == -1900f)
+		if (levels.transform.localPosition.x == -1900f)
 		{
-			iTween.MoveTo(gameObject, iTween.Hash(new object[]
+			iTween.MoveTo(levels, iTween.Hash(new object[]
 			{
 				"x",
 				0f,
@@ -546,9 +546,9 @@ public class Levelbtns : MonoBehaviour
 				iTween.EaseType.spring
 			}));
 		}
-		if (gameObject.transform.localPosition.x == -3800f)
+		if (levels.transform.localPosition.x == -3800f)
 		{
-			iTween.MoveTo(gameObject, iTween.Hash(new object[]
+			iTween.MoveTo(levels, iTween.Hash(new object[]
 			{
 				"x",
 				-1900f,
@@ -560,9 +560,9 @@ public class Levelbtns : MonoBehaviour
 				iTween.EaseType.spring
 			}));
 		}
-		if (gameObject.transform.localPosition.x == -5700f)
+		if (levels.transform.localPosition.x == -5700f)
 		{
-			iTween.MoveTo(gameObject, iTween.Hash(new object[]
+			iTween.MoveTo(levels, iTween.Hash(new object[]
 			{
 				"x",
 				-3800f,

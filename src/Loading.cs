@@ -37,9 +37,9 @@ public class Loading : MonoBehaviour {
 	void Update () {
 				angle = angle + 100*Time.deltaTime;
 
-		float tempValue = (Application.GetStreamProgressForLevel(levelName));
+		float progress = Application.GetStreamProgressForLevel(levelName);
 
-		if (min <=tempValue) {
+		if (min <=progress) {
 			min=min+1;
 		}
 

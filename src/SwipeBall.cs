@@ -23,12 +23,12 @@ public class SwipeBall : MonoBehaviour
         {
             touchFinish = Time.time;
             endPos = Input.mousePosition;
-            float totalTImeTaken = touchFinish - touchStart;
+            float totalTimeTaken = touchFinish - touchStart;
             // Screen drag gives x and y, and z takes the drag length so every throw goes forward.
             throwForce =  endPos - startPos;
             throwForce.z = throwForce.magnitude;
             // Faster swipes throw harder: a (30,40) drag over 0.5 s gives a force of (60,80,100).
-            throwForce = throwForce / totalTImeTaken;
+            throwForce = throwForce / totalTimeTaken;
             GetComponent<Rigidbody>().AddForce(throwForce);
         }
     }

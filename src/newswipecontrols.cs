@@ -6,7 +6,7 @@ using UnityEngine;
 public class newswipecontrols : MonoBehaviour {
 
 		private float length;
-		private bool SW;
+		private bool swiped;
 		private Vector3 final;
 		private Vector3 startpos, endpos;
 		public GameObject basketball;
@@ -24,7 +24,7 @@ public class newswipecontrols : MonoBehaviour {
 								length = 0.0f;
 								// A Stationary or Canceled phase clears this flag, so pausing
 								// before release cancels the fling.
-								SW = false;
+								swiped = false;
 								Vector2 temp = Input.GetTouch (0).position;
 								// Screen y is stored as world z, so a vertical swipe maps to
 								// depth.
@@ -33,17 +33,17 @@ public class newswipecontrols : MonoBehaviour {
 				}
 				if (Input.touchCount > 0) { 
 						if (Input.GetTouch (0).phase == TouchPhase.Moved) {
-								SW = true;
+								swiped = true;
 						}
 				}
 				if (Input.touchCount > 0) { 
 						if (Input.GetTouch (0).phase == TouchPhase.Canceled) {
-								SW = false;
+								swiped = false;
 						}
 				}
 				if (Input.touchCount > 0) { 
 						if (Input.GetTouch (0).phase == TouchPhase.Stationary) {
-								SW = false;
+								swiped = false;
 						}
 				}
 		
@@ -51,7 +51,7 @@ public class newswipecontrols : MonoBehaviour {
 				if (Input.touchCount > 0) { 
 						if (Input.GetTouch (0).phase == TouchPhase.Ended) {
 				
-								if (SW == true) {
+								if (swiped == true) {
 										Vector2 temp = Input.GetTouch (0).position;
 										endpos = new Vector3 (temp.x,0f, temp.y);
 
