@@ -149,7 +149,6 @@ public class LevelTargetmanager : MonoBehaviour {
 		
 	
 	void OnGUI(){
-			string cTargetsFinished=TargetsFinished.ToString() + "/" + LevelTarget.ToString();
-		CounterText.text =cTargetsFinished.ToString();
+		CounterText.text = TargetsFinished + "/" + LevelTarget;
 	}
 }

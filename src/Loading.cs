@@ -51,7 +51,7 @@ public class Loading : MonoBehaviour {
 		}
 
 				if (Input.GetMouseButtonDown (0)) {
-						MovingControls ((Vector2)Input.mousePosition);
+						MovingControls (Input.mousePosition);
 				}
 
 				

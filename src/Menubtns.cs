@@ -52,7 +52,6 @@ public class Menubtns : MonoBehaviour {
 	{
 		GameConfigs.mee.ShowAd ("levelcomplete");
 
-		int currentlevel = PlayerPrefs.GetInt ("CurrentLevel");
 		// The level scene reads CurrentLevel from PlayerPrefs itself, so reloading it replays the
 		// same level.
 		Loading.levelName = "MainLevel";
