@@ -484,46 +484,16 @@ public class Levelbtns : MonoBehaviour
 			// "islocal" makes the target x relative to the parent, which matches the localPosition
 			// tests. The 0.5 s spring ease may overshoot before settling, and a tap during that
 			// time matches no stop.
-			iTween.MoveTo(levels, iTween.Hash(new object[]
-			{
-				"x",
-				-1900,
-				"islocal",
-				true,
-				"time",
-				0.5f,
-				"easeType",
-				iTween.EaseType.spring
-			}));
+			iTween.MoveTo(levels, iTween.Hash("x", -1900, "islocal", true, "time", 0.5f, "easeType", iTween.EaseType.spring));
 		}
 		if (levels.transform.localPosition.x == -1900f)
 		{
-			iTween.MoveTo(levels, iTween.Hash(new object[]
-			{
-				"x",
-				-3800f,
-				"islocal",
-				true,
-				"time",
-				0.5f,
-				"easeType",
-				iTween.EaseType.spring
-			}));
+			iTween.MoveTo(levels, iTween.Hash("x", -3800f, "islocal", true, "time", 0.5f, "easeType", iTween.EaseType.spring));
 		}
 		// -5700 is the last page: with no branch for it, a tap there leaves the panel in place.
 		if (levels.transform.localPosition.x == -3800f)
 		{
-			iTween.MoveTo(levels, iTween.Hash(new object[]
-			{
-				"x",
-				-5700,
-				"islocal",
-				true,
-				"time",
-				0.5f,
-				"easeType",
-				iTween.EaseType.spring
-			}));
+			iTween.MoveTo(levels, iTween.Hash("x", -5700, "islocal", true, "time", 0.5f, "easeType", iTween.EaseType.spring));
 		}
 	}
 
@@ -534,45 +504,15 @@ public class Levelbtns : MonoBehaviour
 		// the left edge with no branch. Taps mid-tween hit no exact stop and do nothing.
 		if (levels.transform.localPosition.x == -1900f)
 		{
-			iTween.MoveTo(levels, iTween.Hash(new object[]
-			{
-				"x",
-				0f,
-				"islocal",
-				true,
-				"time",
-				0.5f,
-				"easeType",
-				iTween.EaseType.spring
-			}));
+			iTween.MoveTo(levels, iTween.Hash("x", 0f, "islocal", true, "time", 0.5f, "easeType", iTween.EaseType.spring));
 		}
 		if (levels.transform.localPosition.x == -3800f)
 		{
-			iTween.MoveTo(levels, iTween.Hash(new object[]
-			{
-				"x",
-				-1900f,
-				"islocal",
-				true,
-				"time",
-				0.5f,
-				"easeType",
-				iTween.EaseType.spring
-			}));
+			iTween.MoveTo(levels, iTween.Hash("x", -1900f, "islocal", true, "time", 0.5f, "easeType", iTween.EaseType.spring));
 		}
 		if (levels.transform.localPosition.x == -5700f)
 		{
-			iTween.MoveTo(levels, iTween.Hash(new object[]
-			{
-				"x",
-				-3800f,
-				"islocal",
-				true,
-				"time",
-				0.5f,
-				"easeType",
-				iTween.EaseType.spring
-			}));
+			iTween.MoveTo(levels, iTween.Hash("x", -3800f, "islocal", true, "time", 0.5f, "easeType", iTween.EaseType.spring));
 		}
 	}
 }
