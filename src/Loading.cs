@@ -45,7 +45,7 @@ public class Loading : MonoBehaviour {
 
 		// A progress of 1 means the target scene is fully available. The scene switch comes 2.2
 		// seconds later, from the one wait started then.
-		if (Application.GetStreamProgressForLevel(levelName)==1 && !loadStarted) {
+		if (progress==1 && !loadStarted) {
 			loadStarted = true;
 			StartCoroutine (wait ());
 		}
